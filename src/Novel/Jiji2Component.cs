@@ -1,0 +1,21 @@
+namespace Novel
+{
+	using UnityEngine;
+	
+	public class Jiji2Component : AbstractComponent
+	{
+		public Jiji2Component()
+		{
+		}
+		
+		public override void start()
+		{
+			score_total component = GameObject.Find("score").GetComponent<score_total>();
+			component.jiji2 = 1;
+			PlayerPrefs.SetInt("jiji2", 1);
+			component.chara_lv = 1;
+			PlayerPrefs.SetInt("chara_lv", 1);
+			gameManager.nextOrder();
+		}
+	}
+}

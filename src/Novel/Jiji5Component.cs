@@ -1,0 +1,21 @@
+namespace Novel
+{
+	using UnityEngine;
+	
+	public class Jiji5Component : AbstractComponent
+	{
+		public Jiji5Component()
+		{
+		}
+		
+		public override void start()
+		{
+			score_total component = GameObject.Find("score").GetComponent<score_total>();
+			component.jiji5 = 1;
+			PlayerPrefs.SetInt("jiji5", 1);
+			component.chara_lv = 4;
+			PlayerPrefs.SetInt("chara_lv", 4);
+			gameManager.nextOrder();
+		}
+	}
+}

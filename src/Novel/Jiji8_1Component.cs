@@ -1,0 +1,21 @@
+namespace Novel
+{
+	using UnityEngine;
+	
+	public class Jiji8_1Component : AbstractComponent
+	{
+		public Jiji8_1Component()
+		{
+		}
+		
+		public override void start()
+		{
+			score_total component = GameObject.Find("score").GetComponent<score_total>();
+			component.jiji8_1 = 1;
+			PlayerPrefs.SetInt("jiji8_1", 1);
+			component.chara_lv = 7;
+			PlayerPrefs.SetInt("chara_lv", 7);
+			gameManager.nextOrder();
+		}
+	}
+}

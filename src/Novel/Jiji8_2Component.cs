@@ -1,0 +1,21 @@
+namespace Novel
+{
+	using UnityEngine;
+	
+	public class Jiji8_2Component : AbstractComponent
+	{
+		public Jiji8_2Component()
+		{
+		}
+		
+		public override void start()
+		{
+			score_total component = GameObject.Find("score").GetComponent<score_total>();
+			component.jiji8_2 = 1;
+			PlayerPrefs.SetInt("jiji8_2", 1);
+			component.chara_lv = 8;
+			PlayerPrefs.SetInt("chara_lv", 8);
+			gameManager.nextOrder();
+		}
+	}
+}
