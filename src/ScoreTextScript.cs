@@ -9,9 +9,8 @@ public class ScoreTextScript : MonoBehaviour {
     string conbo;
     void Start () {
 
-        // The int overload of Random.Range excludes the maximum, so ran is 0 to 3 and case 4 never
-        // runs.
-        ran = Random.Range(0, 4);
+        // The int overload of Random.Range excludes the maximum, so ran is 0 to 4, one per case.
+        ran = Random.Range(0, 5);
         // The text is destroyed after 2 seconds whatever direction it took.
         Invoke("dest", 2.0f);
 }

@@ -154,9 +154,8 @@ public class tutinoko_m : MonoBehaviour {
 		}
 	}
 	IEnumerator haichi(){
-		// Range(0,9) gives 0 to 8, and only 1 to 9 match below, so a 0 spawns nothing and hole 9
-		// is never picked.
-		ran = UnityEngine.Random.Range(0,9);
+		// Range(1,10) gives 1 to 9, one for each hole.
+		ran = UnityEngine.Random.Range(1,10);
 		if (ran == 1 && p1 == false) {
 			p1 = true;
 			unidashi (1);
@@ -219,9 +218,8 @@ public class tutinoko_m : MonoBehaviour {
 	}
 	void unidashi(int po) {
 		tutinoko_i = Instantiate (tutinoko) as GameObject;
-		// Uses ran as the list index, so hole number po lands at pos_list[po], one slot past its
-		// own name.
-		tutinoko_i.transform.position = pos_list[ran];
+		// Hole number po lands at its own position, pos_list[po-1].
+		tutinoko_i.transform.position = pos_list[po-1];
 		tuti_top a = tutinoko_i.GetComponent<tuti_top> ();
 		a.posi = po;
 	}
