@@ -117,11 +117,9 @@ namespace UnityEngine
 	{
 		public byte r, g, b, a;
 
-		public Color32 (byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-
 		public static implicit operator Color32 (Color c)
 		{
-			return new Color32 (Byte (c.r), Byte (c.g), Byte (c.b), Byte (c.a));
+			return new Color32 { r = Byte (c.r), g = Byte (c.g), b = Byte (c.b), a = Byte (c.a) };
 		}
 
 		static byte Byte (float f) { return (byte)Math.Round (Mathf.Clamp01 (f) * 255); }
