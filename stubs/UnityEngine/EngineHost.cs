@@ -193,12 +193,6 @@ namespace UnityEngine
 			coroutines.RemoveAll (c => !c.owner.gameObject.Live);
 		}
 
-		internal static void Forget (Component c)
-		{
-			invokes.RemoveAll (i => i.owner == c);
-			coroutines.RemoveAll (x => x.owner == c);
-		}
-
 		internal static void ForgetDead ()
 		{
 			invokes.RemoveAll (i => i.owner.IsDead);

@@ -50,7 +50,7 @@ namespace UnityEngine
 			else if (obj is Component c && !(c is Transform)) {
 				c.destroyed = true;
 				c.gameObject.components.Remove (c);
-				EngineHost.Forget (c);
+				EngineHost.ForgetDead ();
 			} else if (obj != null) obj.destroyed = true;
 		}
 
@@ -118,10 +118,14 @@ namespace UnityEngine
 			if (active == value) return;
 			active = value;
 			if (!value) EngineHost.StopCoroutinesOfInactive ();
-			else if (Live) {
-				foreach (MonoBehaviour mb in Tree ().SelectMany (g => g.components.OfType<MonoBehaviour> ()).ToList ()) {
-					if (mb.gameObject.Live) EngineHost.Awake (mb);
-				}
+			else if (Live) AwakeTree ();
+		}
+
+		/// <summary>Awakes the behaviours of the tree that are live and not yet awake.</summary>
+		void AwakeTree ()
+		{
+			foreach (MonoBehaviour mb in Tree ().SelectMany (g => g.components.OfType<MonoBehaviour> ()).ToList ()) {
+				if (mb.gameObject.Live) EngineHost.Awake (mb);
 			}
 		}
 
@@ -184,11 +188,7 @@ namespace UnityEngine
 			foreach (var pair in map) {
 				if (pair.Key is Component c && !(c is Transform)) CopyFields (c, (Component)pair.Value, map);
 			}
-			if (copy.Live) {
-				foreach (MonoBehaviour mb in copy.Tree ().SelectMany (g => g.components.OfType<MonoBehaviour> ()).ToList ()) {
-					if (mb.gameObject.Live) EngineHost.Awake (mb);
-				}
-			}
+			if (copy.Live) copy.AwakeTree ();
 			return copy;
 		}
 
