@@ -130,47 +130,46 @@ public class tes_timer : MonoBehaviour {
 	
 		ts = endDateTime - System.DateTime.Now;
 		
-		// Once time is up, the label stays at 0:00. The first stage at 4 in the order 1 to 8 is
-		// reset, whichever label this is.
+		// Once time is up, the label stays at 0:00 and its own stage, if at 4, is reset.
 		if (ts < ts4) {
 						ts = ts4;
-			if(score_t.st1_rock==4){
+			if(score_t.st1_rock==4 && transform.name == "time1"){
 				score_t.t_timer_on1=0;
 				PlayerPrefs.SetInt("t_timer_on1", 0);
 				score_t.st1_rock=1;
 				PlayerPrefs.SetInt("st1_rock", 1);
-				}else if(score_t.st2_rock==4){
+				}else if(score_t.st2_rock==4 && transform.name == "time2"){
 				score_t.t_timer_on2=0;
 				PlayerPrefs.SetInt("t_timer_on2", 0);
 				score_t.st2_rock=1;
 				PlayerPrefs.SetInt("st2_rock", 1);
-				}else if(score_t.st3_rock==4){
+				}else if(score_t.st3_rock==4 && transform.name == "time3"){
 				score_t.t_timer_on3=0;
 				PlayerPrefs.SetInt("t_timer_on3", 0);
 				score_t.st3_rock=1;
 				PlayerPrefs.SetInt("st3_rock", 1);
-				}else if(score_t.st4_rock==4){
+				}else if(score_t.st4_rock==4 && transform.name == "time4"){
 				score_t.t_timer_on4=0;
 				PlayerPrefs.SetInt("t_timer_on4", 0);
 				score_t.st4_rock=1;
 				PlayerPrefs.SetInt("st4_rock", 1);
-				}else if(score_t.st5_rock==4){
+				}else if(score_t.st5_rock==4 && transform.name == "time5"){
 				score_t.t_timer_on5=0;
 				PlayerPrefs.SetInt("t_timer_on5", 0);
 				score_t.st5_rock=1;
 				PlayerPrefs.SetInt("st5_rock", 1);
-				}else if(score_t.st6_rock==4){
+				}else if(score_t.st6_rock==4 && transform.name == "time6"){
 				score_t.t_timer_on6=0;
 				PlayerPrefs.SetInt("t_timer_on6", 0);
 				score_t.st6_rock=1;
 				PlayerPrefs.SetInt("st6_rock", 1);
-				}else if(score_t.st7_rock==4){
+				}else if(score_t.st7_rock==4 && transform.name == "time7"){
 				score_t.t_timer_on7=0;
 				PlayerPrefs.SetInt("t_timer_on7", 0);
 				score_t.st7_rock=1;
 				PlayerPrefs.SetInt("st7_rock", 1);
 				print("t_timer_on7");
-				}else if(score_t.st8_rock==4){
+				}else if(score_t.st8_rock==4 && transform.name == "time8"){
 				score_t.t_timer_on8=0;
 				PlayerPrefs.SetInt("t_timer_on8", 0);
 				score_t.st8_rock=1;

@@ -109,13 +109,13 @@ public class MapTests : Play
 		Assert.Equal ("1000101100", S (g.full_m));
 	}
 
-	tes_timer T (int on, int ago)
+	tes_timer T (int on, int ago, int st = 2)
 	{
-		PlayerPrefs.SetInt ("st2_rock", 4); PlayerPrefs.SetInt ("t_timer_on2", on);
-		PlayerPrefs.SetString ("startDateTime2", DateTime.Now.AddMinutes (-ago).Ticks + "");
-		var t = On<tes_timer> (Add<UILabel> ("time2"));
-		t.full_m = F ("stt2");
-		var z = On<sozai_hyouji> (Add<UILabel> ("bunbo2")); z.enabled = false; t.sozai_hyouji = z;
+		PlayerPrefs.SetInt ("st" + st + "_rock", 4); PlayerPrefs.SetInt ("t_timer_on" + st, on);
+		PlayerPrefs.SetString ("startDateTime" + st, DateTime.Now.AddMinutes (-ago).Ticks + "");
+		var t = On<tes_timer> (Add<UILabel> ("time" + st));
+		t.full_m = F ("stt" + st);
+		var z = On<sozai_hyouji> (Add<UILabel> ("bunbo" + st)); z.enabled = false; t.sozai_hyouji = z;
 		Run ();
 		return t;
 	}
@@ -139,7 +139,11 @@ public class MapTests : Play
 	public void RepairTimerExpiryReopensStage ()
 	{
 		PlayerPrefs.SetInt ("st2_m", 7);
+		var r = T (1, 4, 1);
 		var t = T (1, 11);
+		Assert.Contains (r.GetComponent<UILabel> ().text, "5:59 6:00");
+		Assert.Equal (4, score.st1_rock);
+		Assert.Equal (4, PlayerPrefs.GetInt ("st1_rock"));
 		Assert.Equal ("0:00", t.GetComponent<UILabel> ().text);
 		Assert.Equal (1, score.st2_rock);
 		Assert.Equal (1, PlayerPrefs.GetInt ("st2_rock"));
