@@ -67,12 +67,15 @@ public class StoryTests : Play
 	{
 		var bg = Obj ("bg00");
 		var an = Obj ("Anchor");
-		Go ("[bg var=\"1\"]\na\n[bg var=\"0\"]\nb");
+		Go ("[bg var=\"1\"]\na\n[bg var=\"0\"]\nb\n[bg var=\"1\"]\nc");
 		Assert.True (bg.activeSelf && an.activeSelf);
 		Assert.Equal ("a", Gv.message);
 		Gv.onClickMessage ();
 		Assert.False (bg.activeSelf || an.activeSelf);
 		Assert.Equal ("b", Gv.message);
+		Gv.onClickMessage ();
+		Assert.True (bg.activeSelf && an.activeSelf);
+		Assert.Equal ("c", Gv.message);
 	}
 
 	[Fact]
@@ -269,7 +272,7 @@ public class StoryTests : Play
 			Assert.Equal ("", Gv.message);
 		}
 		Go ("a\nx");
-		Assert.Contains ("[Novel error]", Log (() => Record.Exception (() => NovelSingleton.StatusManager.callJoker ("wide/none", ""))));
+		Assert.Contains ("[Novel error]", Log (() => NovelSingleton.StatusManager.callJoker ("wide/none", "")));
 		Gv.onClickMessage ();
 		Assert.Equal ("a", Gv.message);
 	}

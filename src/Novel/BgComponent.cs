@@ -4,6 +4,10 @@ namespace Novel
 	
 	public class BgComponent : AbstractComponent
 	{
+		// Kept once found: GameObject.Find sees active objects only, so a hidden one is found no more.
+		private static GameObject background;
+		private static GameObject anchor;
+		
 		public BgComponent()
 		{
 			this.arrayVitalParam = new System.Collections.Generic.List<string>
@@ -22,8 +26,11 @@ namespace Novel
 		public override void start()
 		{
 			string flag = this.param["var"];
-			GameObject background = GameObject.Find("bg00");
-			GameObject anchor = GameObject.Find("Anchor");
+			if (background == null || anchor == null)
+			{
+				background = GameObject.Find("bg00");
+				anchor = GameObject.Find("Anchor");
+			}
 			if (flag == "0")
 			{
 				background.SetActive(false);

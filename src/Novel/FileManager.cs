@@ -28,6 +28,7 @@ namespace Novel
 			TextAsset textAsset=Resources.Load("novel/data/"+file_name)as TextAsset;
 			if (textAsset == null){
 				NovelSingleton.GameManager.showError("ファイル「"+file_name+"」が見つかりませんでした。");
+				return null;
 			}
 			string text_data=textAsset.text;
 			return text_data;

@@ -23,9 +23,13 @@ namespace Novel
 		
 		/// <summary>
 		/// Loads file (under novel/data) and runs it from the line "*label"; "" starts at the top.
+		/// A missing file ends at its error.
 		/// </summary>
 		public void callJoker(string file, string label){
 			string text = new FileManager().load(file);
+			if(text == null){
+				return;
+			}
 			NovelSingleton.GameManager.loadScenario(text, label);
 			NovelSingleton.GameManager.nextOrder();
 		}
