@@ -160,58 +160,58 @@ public class tutinoko_m : MonoBehaviour {
 			p1 = true;
 			unidashi (1);
 		} else if (ran == 1 && p1 == true) {
-			// If the hole is taken, a fresh haichi draws again; with every hole full this keeps
-			// starting coroutines each frame.
-			StartCoroutine ("haichi");
+			// If the hole is taken, a fresh haichi draws again next frame; with every hole full it
+			// keeps trying each frame.
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 2 && p2 == false) {
 			p2 = true;
 			unidashi (2);
 		} else if (ran == 2 && p2 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 3 && p3 == false) {
 			p3 = true;
 			unidashi (3);
 		} else if (ran == 3 && p3 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 4 && p4 == false) {
 			p4 = true;
 			unidashi (4);
 		} else if (ran == 4 && p4 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 5 && p5 == false) {
 			p5 = true;
 			unidashi (5);
 		} else if (ran == 5 && p5 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 6 && p6 == false) {
 			p6 = true;
 			unidashi (6);
 		} else if (ran == 6 && p6 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 7 && p7 == false) {
 			p7 = true;
 			unidashi (7);
 		} else if (ran == 7 && p7 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 8 && p8 == false) {
 			p8 = true;
 			unidashi (8);
 		} else if (ran == 8 && p8 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		} else if (ran == 9 && p9 == false) {
 			p9 = true;
 			unidashi (9);
 		} else if (ran == 9 && p9 == true) {
-			StartCoroutine ("haichi");
 			yield return 0;
+			StartCoroutine ("haichi");
 		}
 			
 		yield return 0;

@@ -11,6 +11,16 @@ public class MiniGameTests : Play
 	static bool P (tutinoko_m m, int n) { return (bool)F (m, "p" + n); }
 	static GameObject[] Moles () { return GameObject.FindGameObjectsWithTag ("t"); }
 	static void End (GameObject g) { Send (g.transform.FindChild ("in"), "end"); }
+	static Vector3 Hole (tutinoko_m m, int p) { return ((GameObject)F (m, "pos" + ((p - 1) / 3 + 1) + "_" + ((p - 1) % 3 + 1))).transform.position; }
+
+	static GameObject Figure (string n, GameObject p)
+	{
+		var g = Off (n, p);
+		g.tag = "ochi_main";
+		g.AddComponent<Rigidbody> ();
+		g.AddComponent<BoxCollider> ();
+		return g;
+	}
 
 	static void Tap (string tag)
 	{
@@ -38,8 +48,8 @@ public class MiniGameTests : Play
 		t.AddComponent<tuti_top> ();
 		var k = Add<tutinoko_c> ("in", t);
 		k.parent = t; k.se = Se ();
-		k.tuti = Off ("tuti", k.gameObject); k.hebi = Off ("hebi", k.gameObject);
-		k.kokeshi = Off ("kokeshi", k.gameObject); k.kinoko = Off ("kinoko", k.gameObject);
+		k.tuti = Figure ("tuti", k.gameObject); k.hebi = Figure ("hebi", k.gameObject);
+		k.kokeshi = Figure ("kokeshi", k.gameObject); k.kinoko = Figure ("kinoko", k.gameObject);
 		for (int i = 0; i < 9; i++) {
 			var h = Obj ("h" + i);
 			h.transform.position = new Vector3 (i + 1, 2 * i, 5);
@@ -49,7 +59,7 @@ public class MiniGameTests : Play
 	}
 
 	[Fact]
-	public void MoleCountsDownSpawnsAndFreesHole ()
+	public void MoleCountsDownScoresSpawnedFiguresAndWaitsForAFreeHole ()
 	{
 		var m = Mole ();
 		var s = Obj ("set");
@@ -72,8 +82,21 @@ public class MiniGameTests : Play
 		int p = g.GetComponent<tuti_top> ().posi;
 		Assert.True (!m.start_p.activeSelf && P (m, p));
 		Assert.Single (new[] { "tuti", "hebi", "kokeshi", "kinoko" }, n => GameObject.Find (n) != null);
+		Run (11);
+		var all = Moles ();
+		Assert.Equal (9, all.Length);
+		Assert.All (new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, n => Assert.True (P (m, n)));
+		foreach (var t in all) {
+			var h = Hole (m, t.GetComponent<tuti_top> ().posi);
+			EngineHost.Press (h.x, h.y);
+			Run ();
+		}
+		Assert.Equal (5 * 5 + 4 * 10, score.score_point);
+		Assert.Equal ("9", m.t_combo_t.text);
 		End (g);
 		Assert.True (g == null && !P (m, p));
+		Run (2);
+		Assert.True (P (m, p) && Moles ().Length == 9);
 	}
 
 	[Fact]
@@ -94,7 +117,7 @@ public class MiniGameTests : Play
 			prev = Moles ();
 			foreach (var g in prev) {
 				int p = g.GetComponent<tuti_top> ().posi;
-				Assert.Equal (((GameObject)F (m, "pos" + ((p - 1) / 3 + 1) + "_" + ((p - 1) % 3 + 1))).transform.position, g.transform.position);
+				Assert.Equal (Hole (m, p), g.transform.position);
 				seen.Add (p);
 			}
 		}

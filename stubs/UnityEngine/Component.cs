@@ -23,13 +23,22 @@ namespace UnityEngine
 		public T GetComponent<T> () where T : class { return owner.GetComponent<T> (); }
 	}
 
-	/// <summary>Positions are world positions; moving a parent does not carry its children.</summary>
+	/// <summary>Positions are world positions; moving an object carries its children by the same offset.</summary>
 	public class Transform : Component, IEnumerable
 	{
 		internal readonly List<Transform> children = new List<Transform> ();
 		Transform parentTransform;
 
-		public Vector3 position;
+		Vector3 worldPosition;
+
+		public Vector3 position {
+			get { return worldPosition; }
+			set {
+				Vector3 offset = value - worldPosition;
+				worldPosition = value;
+				foreach (Transform child in children) child.position = child.position + offset;
+			}
+		}
 		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = Vector3.one;
 
