@@ -88,7 +88,7 @@ public class hitu_gage : MonoBehaviour {
 			hitu_s.SetActive (false);
 			hitu_eff.SetActive (false);
 			hitu_eff2.SetActive (false);
-			hitu_eff3.SetActive (true);
+			hitu_eff3.SetActive (false);
 			sliderCtrl.fillAmount = sp_gage;
 			ochi_follow.ochi_sp ();
 		}

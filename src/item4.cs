@@ -111,9 +111,9 @@ public class item4 : MonoBehaviour {
 		
 		// この時だけスピードを落とす。
 		if(stop_f){
-			// Each physics step lowers the speed by ran. With ran1 = 0.003 from speed 1 that is
-			// about 333 steps, about 6.7 s at a 0.02 s fixed step.
-			anim.speed-=ran;
+			// Each physics step lowers the speed by ran, stopping at 0. With ran1 = 0.003 from speed 1
+			// that is about 333 steps, about 6.7 s at a 0.02 s fixed step.
+			anim.speed=anim.speed>ran?anim.speed-ran:0f;
 			// Called on every step while the wheel slows, not only once at the stop.
 			this.DragRigidbody.score_item4h();
 			

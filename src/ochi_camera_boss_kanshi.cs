@@ -26,8 +26,7 @@ public class ochi_camera_boss_kanshi : MonoBehaviour {
 	
 	string h_obj_name;
 	/// <summary>
-	/// Names are captured once in Start, so after a refill the stored names still refer to the
-	/// original bosses.
+	/// Names are captured in Start and follow each refill, so each names the boss now in its slot.
 	/// </summary>
 	string h_obj_name2;
 	
@@ -60,12 +59,13 @@ public class ochi_camera_boss_kanshi : MonoBehaviour {
 			if(camera_fade.boss_obj == null){
 				foreach(int n in namber){
 					if(chara_g[n] != null){
-						// Skips the boss originally shown in the other slot so both slots do not
-						// start on the same object; array order decides which survivor wins.
+						// Skips the boss shown in the other slot so both slots do not show the
+						// same object; array order decides which survivor wins.
 						if(h_obj_name2 == (chara_g[n].name)){
 							
 						}else{
 							camera_fade.boss_obj = chara_g[n];
+							h_obj_name = chara_g[n].name;
 							break;
 					}
 					}
@@ -77,6 +77,7 @@ public class ochi_camera_boss_kanshi : MonoBehaviour {
 							
 						}else{
 							camera_fade.boss_obj2 = chara_g[n];
+							h_obj_name2 = chara_g[n].name;
 							break;
 					}
 					}

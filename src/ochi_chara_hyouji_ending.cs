@@ -150,6 +150,7 @@ public class ochi_chara_hyouji_ending : MonoBehaviour {
 
     void auto_re () {
 
+       ones = true;
        FadeManager.Instance.LoadLevel("ochi_result", 0.3f );
     }
 
@@ -195,8 +196,7 @@ public class ochi_chara_hyouji_ending : MonoBehaviour {
        StartCoroutine(keshi(3.0f,serihu3));
 
        Invoke("ochi2_t", 3.7f);
-       // ie4_t is also invoked from ochi2_t, so iem4 fires twice, 3.7 s and 6.7 s after this step.
-       Invoke("ie4_t", 3.7f);
+       Invoke("ie3_t", 3.7f);
        Invoke("ie2_f", 0.1f);
     }
 

@@ -8,7 +8,7 @@ public class sound_onoff : MonoBehaviour {
 
     private score_total score_t;
 
-    void Start()
+    void Awake()
     {
         score_t = GameObject.Find("score").GetComponent<score_total>();
 

@@ -294,7 +294,7 @@ public class tutinoko_m : MonoBehaviour {
 				//‚ ‚Ä‚Î‚Ü‚Éƒ^[ƒQƒbƒg‚ÌÀ•W‚ðContainer‚Ì‘O•û‚ÉÝ’è
 				scoreTextObject.transform.position = new Vector3 (hit.point.x - 0.2f, hit.point.y, -3f);
 				se_i = Instantiate (se) as GameObject;
-			} else if (hit.rigidbody.tag == "jiji_main") {
+			} else if (hit.rigidbody.tag == "jiji_main" && ng == false) {
 				se_i = Instantiate (f_se) as GameObject;
 				// A tap on the wrong figure clears the combo and fails the round.
 				t_combo = 0;

@@ -233,7 +233,7 @@ public class BattleTests : Play
 		Animator a = f.GetComponent<Animator> ();
 		Assert.True (a.GetBool ("sp"));
 		Assert.Equal (0f, bar.fillAmount);
-		Assert.False (g.hitu_s.activeSelf);
+		Assert.False (g.hitu_s.activeSelf || g.hitu_eff3.activeSelf);
 		Assert.NotNull (Find ("rh(Clone)"));
 		Run (.12f);
 		Assert.False (a.GetBool ("sp"));

@@ -151,6 +151,7 @@ public class MiniGameTests : Play
 		Run (4.1f);
 		Tap ("ochi_main"); Tap ("ochi_main");
 		Tap ("jiji_main");
+		Tap ("jiji_main");
 		Assert.True (m.ng && m.failed.activeSelf);
 		Assert.Equal ("0", m.t_combo_t.text);
 		Assert.Equal ("2", m.t_b_combo_t.text);
@@ -161,6 +162,8 @@ public class MiniGameTests : Play
 		Assert.True (!m.failed.activeSelf && m.k3.activeSelf);
 		Run (1);
 		Assert.True (m.k2.activeSelf && !m.k3.activeSelf && !m.ng);
+		Run (3);
+		Assert.Equal (n + 1, Moles ().Length);
 	}
 
 	[Fact]

@@ -8,11 +8,10 @@ public class SettingsTests : Play
 	public void SoundButtonTogglesSavesAndSetsVolume()
 	{
 		score.sound_sw = 1;
+		var h = Add<sound_h_onof>("snd"); h.on_f = Obj("on"); h.off_f = Obj("off");
 		Add<sound_onoff>("Main Camera");
 		Run();
 		Assert.Equal(0f, AudioListener.volume);
-		var h = Add<sound_h_onof>("snd"); h.on_f = Obj("on"); h.off_f = Obj("off");
-		Run();
 		Assert.False(h.on_f.activeSelf);
 		Click(h);
 		Assert.Equal(1f, AudioListener.volume);

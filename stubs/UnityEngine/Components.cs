@@ -39,8 +39,8 @@ namespace UnityEngine
 		string state = "";
 		float animSpeed = 1f;
 
-		/// <summary>Never below zero: slowing a stopped animator leaves it at 0.</summary>
-		public float speed { get { return animSpeed; } set { animSpeed = value < 0f ? 0f : value; } }
+		/// <summary>A negative speed is not taken: Unity plays backwards only with its recorder, which this lacks.</summary>
+		public float speed { get { return animSpeed; } set { if (value >= 0f) animSpeed = value; } }
 
 		public void SetBool (string name, bool value) { bools [name] = value; }
 
