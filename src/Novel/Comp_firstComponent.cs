@@ -10,8 +10,8 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.saisyo = 2;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.saisyo = 2;
 			PlayerPrefs.SetInt("saisyo", 2);
 			this.gameManager.nextOrder();
 		}

@@ -10,10 +10,10 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji3 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji3 = 1;
 			PlayerPrefs.SetInt("jiji3", 1);
-			component.chara_lv = 2;
+			score_t.chara_lv = 2;
 			PlayerPrefs.SetInt("chara_lv", 2);
 			gameManager.nextOrder();
 		}

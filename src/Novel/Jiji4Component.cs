@@ -10,10 +10,10 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji4 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji4 = 1;
 			PlayerPrefs.SetInt("jiji4", 1);
-			component.chara_lv = 3;
+			score_t.chara_lv = 3;
 			PlayerPrefs.SetInt("chara_lv", 3);
 			gameManager.nextOrder();
 		}

@@ -10,10 +10,10 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji5 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji5 = 1;
 			PlayerPrefs.SetInt("jiji5", 1);
-			component.chara_lv = 4;
+			score_t.chara_lv = 4;
 			PlayerPrefs.SetInt("chara_lv", 4);
 			gameManager.nextOrder();
 		}

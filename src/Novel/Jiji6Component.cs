@@ -10,10 +10,10 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji6 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji6 = 1;
 			PlayerPrefs.SetInt("jiji6", 1);
-			component.chara_lv = 5;
+			score_t.chara_lv = 5;
 			PlayerPrefs.SetInt("chara_lv", 5);
 			gameManager.nextOrder();
 		}

@@ -10,10 +10,10 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji7 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji7 = 1;
 			PlayerPrefs.SetInt("jiji7", 1);
-			component.chara_lv = 6;
+			score_t.chara_lv = 6;
 			PlayerPrefs.SetInt("chara_lv", 6);
 			gameManager.nextOrder();
 		}

@@ -10,10 +10,10 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji8_1 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji8_1 = 1;
 			PlayerPrefs.SetInt("jiji8_1", 1);
-			component.chara_lv = 7;
+			score_t.chara_lv = 7;
 			PlayerPrefs.SetInt("chara_lv", 7);
 			gameManager.nextOrder();
 		}

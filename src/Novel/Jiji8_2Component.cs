@@ -10,10 +10,10 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji8_2 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji8_2 = 1;
 			PlayerPrefs.SetInt("jiji8_2", 1);
-			component.chara_lv = 8;
+			score_t.chara_lv = 8;
 			PlayerPrefs.SetInt("chara_lv", 8);
 			gameManager.nextOrder();
 		}

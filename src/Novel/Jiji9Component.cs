@@ -10,8 +10,8 @@ namespace Novel
 		
 		public override void start()
 		{
-			score_total component = GameObject.Find("score").GetComponent<score_total>();
-			component.jiji9 = 1;
+			score_total score_t = GameObject.Find("score").GetComponent<score_total>();
+			score_t.jiji9 = 1;
 			PlayerPrefs.SetInt("jiji9", 1);
 			gameManager.nextOrder();
 		}
