@@ -30,8 +30,7 @@ namespace Novel
 				NovelSingleton.GameManager.showError("ファイル「"+file_name+"」が見つかりませんでした。");
 				return null;
 			}
-			string text_data=textAsset.text;
-			return text_data;
+			return textAsset.text;
 		}
 	}
 }

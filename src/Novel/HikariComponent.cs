@@ -15,8 +15,7 @@ namespace Novel
 		{
 			// Needs an object named "hikari" in the scene. The script resumes right after it is
 			// switched on.
-			hikari kariy=GameObject.Find("hikari").GetComponent<hikari>();
-			kariy.hikari_on();
+			GameObject.Find("hikari").GetComponent<hikari>().hikari_on();
 			gameManager.nextOrder ();
 			 
 		}

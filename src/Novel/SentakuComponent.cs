@@ -117,10 +117,7 @@ namespace Novel
 				return 0;
 			}
 			this.score_total.score_point = rest;
-			this.score_total.jiji_money = PlayerPrefs.GetInt("jiji_money");
-			int money = this.score_total.jiji_money + suuji;
-			this.score_total.jiji_money = money;
-			this.score_total.jiji_money = money;
+			this.score_total.jiji_money = PlayerPrefs.GetInt("jiji_money") + suuji;
 			return 1;
 		}
 	}
