@@ -8,20 +8,17 @@ public class LanguageSelection : MonoBehaviour
 
     private void Start()
     {
-        this.mList = base.GetComponent<UIPopupList>();
+        this.mList = GetComponent<UIPopupList>();
         if (Localization.knownLanguages != null)
         {
             this.mList.items.Clear();
-            int i = 0;
-            int count = Localization.knownLanguages.Length;
-            while (i < count)
+            foreach (string language in Localization.knownLanguages)
             {
-                this.mList.items.Add(Localization.knownLanguages[i]);
-                i++;
+                this.mList.items.Add(language);
             }
             this.mList.value = Localization.language;
         }
-        EventDelegate.Add(this.mList.onChange, new EventDelegate.Callback(this.OnChange));
+        EventDelegate.Add(this.mList.onChange, this.OnChange);
     }
 
     private void OnChange()
